@@ -53,6 +53,7 @@ namespace ZoomCompare
             this.tbSequence.Name = "tbSequence";
             this.tbSequence.Size = new System.Drawing.Size(249, 100);
             this.tbSequence.TabIndex = 1;
+            this.tbSequence.Enter += new System.EventHandler(this.tbSequence_Enter);
             // 
             // cbDefault
             // 

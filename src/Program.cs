@@ -3,6 +3,19 @@ using System.Windows.Forms;
 
 namespace ZoomCompare
 {
+    internal static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            GetCSideClients clients = new GetCSideClients();
+            for (int i = 0; i < clients.NoOfClients(); i++)
+                Console.WriteLine(clients.winHandels[i] + "\t" + clients.winTexts[i]);
+            new FrmConfig().ShowDialog();
+        }
+    }
+
     /// <summary>
     /// Process-wide settings shared by the configuration dialog; configname must be set before
     /// reading or writing.
@@ -19,8 +32,8 @@ namespace ZoomCompare
             {
                 System.Xml.XmlDocument cf = new System.Xml.XmlDocument();
                 cf.Load(configname);
-                // Sized by the total child count, so the delay node and empty nodes leave null
-                // entries at the end.
+                // Sized by the total child count, then cut to the lines read, since the delay node
+                // and empty nodes leave no line.
                 str = new string[cf.FirstChild.ChildNodes.Count];
                 int i = 0;
                 foreach (System.Xml.XmlNode n in cf.FirstChild.ChildNodes)
@@ -30,6 +43,7 @@ namespace ZoomCompare
                     else if (n.InnerText != "")
                         str[i++] = n.InnerText;
                 }
+                Array.Resize(ref str, i);
             }
             catch (Exception)
             {
