@@ -26,8 +26,8 @@ namespace ZoomCompare
             System.Xml.XmlDocument cf = new System.Xml.XmlDocument();
             cf.Load(configName);
             tbSequence.Clear();
-            // The array is sized by the total child count, so the delay node and empty nodes leave
-            // trailing null entries in the lines.
+            // Sized by the total child count, then cut to the lines read, since the delay node
+            // and empty nodes leave no line.
             string[] seq = new string[cf.FirstChild.ChildNodes.Count];
             int i = 0;
             foreach (System.Xml.XmlNode n in cf.FirstChild.ChildNodes)
@@ -46,6 +46,7 @@ namespace ZoomCompare
                 else if (n.InnerText != "")
                     seq[i++] = n.InnerText;
             }
+            Array.Resize(ref seq, i);
             tbSequence.Lines = seq;
             tbSequence.SelectionLength = 0;
         }
@@ -53,14 +54,15 @@ namespace ZoomCompare
         private void writeConfig()
         {
             // The sized array is replaced at once by the Lines copy, so its length never matters.
-            string[] s = new String[tbSequence.Lines.Length - 1];
+            string[] s = new String[tbSequence.Lines.Length];
             s = tbSequence.Lines;
             System.Xml.XmlDocument cf = new System.Xml.XmlDocument();
             cf.LoadXml("<zoomcompare></zoomcompare>");
             System.Xml.XmlElement elem = cf.CreateElement("delay");
             elem.InnerText = "50";
-            // Throws if no delay is selected, since SelectedItem is then null.
-            elem.InnerText = lbDelay.SelectedItem.ToString();
+            // With no delay selected, the "50" above stays.
+            if (lbDelay.SelectedItem != null)
+                elem.InnerText = lbDelay.SelectedItem.ToString();
             cf.DocumentElement.AppendChild(elem);
             foreach (string s1 in s)
             {
@@ -76,9 +78,10 @@ namespace ZoomCompare
 
         private void cbOk_Click(object sender, EventArgs e)
         {
-            // Throws when no delay is selected; the list is only preselected when the stored value
-            // matches an entry.
-            Config.delay = Convert.ToInt32(lbDelay.SelectedItem.ToString());
+            // The list is only preselected when the stored value matches an entry; with none
+            // selected, the delay read from the file stays.
+            if (lbDelay.SelectedItem != null)
+                Config.delay = Convert.ToInt32(lbDelay.SelectedItem.ToString());
             Config.str = tbSequence.Lines;
             Config.writeConfig();
         }

@@ -74,6 +74,21 @@ namespace ZoomCompare.Tests
         }
 
         [Fact]
+        public void OkKeepsAStoredDelayThatIsNotListed()
+        {
+            File.WriteAllText(ConfigFile, "<zoomcompare><delay>75</delay><sequence>%Q</sequence></zoomcompare>");
+            ShowDialog(f =>
+            {
+                AssertShows(f, new[] { "%Q" }, null);
+                Sequence(f).Lines = new[] { "%W" };
+                Click(f, "cbOk");
+            });
+            XmlDocument saved = new XmlDocument();
+            saved.Load(ConfigFile);
+            Assert.Equal("<delay>75</delay><sequence>%W</sequence>", saved.DocumentElement.InnerXml);
+        }
+
+        [Fact]
         public void UnreadableFileOpensWithDefaults()
         {
             foreach (string stored in new[] { "not xml",
