@@ -53,9 +53,7 @@ namespace ZoomCompare
 
         private void writeConfig()
         {
-            // The sized array is replaced at once by the Lines copy, so its length never matters.
-            string[] s = new String[tbSequence.Lines.Length];
-            s = tbSequence.Lines;
+            string[] s = tbSequence.Lines;
             System.Xml.XmlDocument cf = new System.Xml.XmlDocument();
             cf.LoadXml("<zoomcompare></zoomcompare>");
             System.Xml.XmlElement elem = cf.CreateElement("delay");
