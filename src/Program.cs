@@ -50,7 +50,7 @@ namespace ZoomCompare
                 // Any failure, including a missing file, bad XML or a non-numeric delay, replaces
                 // both settings with these defaults.
                 str = new string[] { "^{F8}", "%EL", "%EC", "{ESC}", "{ESC}" };
-                    delay = 50;
+                delay = 50;
             }
         }
 
